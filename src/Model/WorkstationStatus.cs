@@ -1,0 +1,8 @@
+namespace Selvaren.Model
+{
+    public enum WorkstationStatus
+    {
+        Offline,
+        Online
+    }
+}
