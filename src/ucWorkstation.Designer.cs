@@ -13,6 +13,10 @@ namespace Selvaren.CMP {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing && (m_obWorkstation != null)) {
+                m_obWorkstation.WorkstationStatusChanged -= new Selvaren.Model.Workstation.WorkstationStatusChangedDelegate(m_obWorkstation_WorkstationStatusChanged);
+                m_obWorkstation.InvoiceReceived -= new Selvaren.Model.Workstation.InvoiceReceivedDelegate(m_obWorkstation_InvoiceReceived);
+            }
             base.Dispose(disposing);
         }
 

@@ -37,10 +37,15 @@ namespace Selvaren.CMP
             set
             {
                 // A null assignment is ignored, leaving the current workstation and its event
-                // subscriptions in place. Each non-null assignment adds another pair of handlers
-                // to the assigned workstation.
+                // subscriptions in place. A non-null assignment moves the pair of handlers from
+                // the current workstation to the assigned one.
                 if (value != null)
                 {
+                    if (this.m_obWorkstation != null)
+                    {
+                        this.m_obWorkstation.WorkstationStatusChanged -= new Workstation.WorkstationStatusChangedDelegate(m_obWorkstation_WorkstationStatusChanged);
+                        this.m_obWorkstation.InvoiceReceived -= new Workstation.InvoiceReceivedDelegate(m_obWorkstation_InvoiceReceived);
+                    }
                     this.m_obWorkstation = value;
                     this.m_obWorkstation.WorkstationStatusChanged += new Workstation.WorkstationStatusChangedDelegate(m_obWorkstation_WorkstationStatusChanged);
                     this.m_obWorkstation.InvoiceReceived += new Workstation.InvoiceReceivedDelegate(m_obWorkstation_InvoiceReceived);
@@ -76,7 +81,7 @@ namespace Selvaren.CMP
             if (this.InvokeRequired)
                 this.lblIPAddress.Invoke(new WorkstationStatusChangedDelegate(m_obWorkstation_WorkstationStatusChanged), new object[] { ws, status });
             else
-                this.lblWorkstationStatus.Text = "Workstation Status: " + m_obWorkstation.WorkstationStatus.ToString();
+                this.lblWorkstationStatus.Text = "Workstation Status: " + status.ToString();
         }
 
         public delegate void IsSelectedChangedDelegate();

@@ -37,7 +37,8 @@ namespace Selvaren.Model
             }
             set
             {
-                // The new value is stored before the event is raised: handlers read the property.
+                // The new value is stored before the event is raised, so handlers that read the
+                // property see the value that the event passes.
                 if (this.m_eWorkstationStatus != value)
                 {
                     this.m_eWorkstationStatus = value;
